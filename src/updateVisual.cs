@@ -30,9 +30,7 @@ public class updateVisual : MonoBehaviour {
 		//the current camera always initalizes with the top down first.
 		selectedTopDown = true;
 		selectedPlay = true;
-		// This holds moonFace even though the flag says top-down, so the first toggle disables
-		// moonFace and enables moonFace again.
-		currentCamera = moonFace;
+		currentCamera = topDown;
 	}
 	
 	//when toggling the camera view update the appropriate button label for UX purpose. Then call the SelectCamera to change the active camera.
