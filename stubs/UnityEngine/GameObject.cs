@@ -4,7 +4,7 @@ using System.Collections.Generic;
 
 namespace UnityEngine {
 	public class GameObject : Object {
-		static readonly List<GameObject> all = new List<GameObject>();
+		internal static readonly List<GameObject> all = new List<GameObject>();
 		readonly List<Component> components = new List<Component>();
 		
 		public string tag;
@@ -54,7 +54,7 @@ namespace UnityEngine {
 		//as in Unity, a hidden object is not found.
 		public static GameObject FindWithTag (string tag) {
 			foreach (GameObject o in all) {
-				if (o && o.tag == tag && o.activeInHierarchy) {
+				if (o.tag == tag && o.activeInHierarchy) {
 					return o;
 				}
 			}

@@ -3,16 +3,14 @@ namespace UnityEngine {
 	public class Object {
 		public string name;
 		
-		//as in Unity, a missing or destroyed object tests false.
+		//as in Unity, a missing object tests false.
 		public static implicit operator bool (Object o) {
-			return !ReferenceEquals(o, null) && !o.destroyed;
+			return !ReferenceEquals(o, null);
 		}
-		
-		bool destroyed;
 		
 		//a destroyed game object is no longer found by FindWithTag.
 		public static void Destroy (Object o) {
-			o.destroyed = true;
+			GameObject.all.Remove(o as GameObject);
 		}
 	}
 	
