@@ -58,8 +58,7 @@ public class updateVisual : MonoBehaviour {
 	///update the rotation of moon which is in the moonFace label and the rotation of the earth. Then update the appropriate button label for UX
 	public void toggleSpeed() {
 		// The moonFace camera carries its own orbitScript, so it is paused together with the moon.
-		bool trueTest = true;
-		if (selectedPlay == trueTest) {
+		if (selectedPlay == true) {
 			moonFace.GetComponent<orbitScript>().changeSpeed(0);
 			GameObject.FindWithTag("moon").GetComponent<orbitScript>().changeSpeed(0);
 			GameObject.FindWithTag("earth").GetComponent<spinEarth>().changeSpeed(0);
