@@ -194,8 +194,7 @@ public partial class contentList : MonoBehaviour {
 	
 	//move to the previous content from mouse triggers
 	public void previousContent() {
-		// Uses a literal 1 rather than firstIndex; the two only agree while firstIndex stays 1.
-		if (contentIndex > 1) {
+		if (contentIndex > firstIndex) {
 			gotoAndStop((contentIndex-1));
 		}
 	}
